@@ -8,6 +8,7 @@ public class AdMobScript : MonoBehaviour {
 
     private string Banner_id = "YOUR_ADMOB_BANNER_UNIT_ID";
     private string interstitial_id = "YOUR_ADMOB_INTERSTITIAL_UNIT_ID";
+    private string rewarded_id = "YOUR_ADMOB_REWARDED_UNIT_ID";
 
     public static AdMobScript Instance { get; set; }
 
@@ -17,6 +18,8 @@ public class AdMobScript : MonoBehaviour {
         DontDestroyOnLoad(gameObject);
 
         admob.Admob.Instance().initAdmob(Banner_id, interstitial_id);
+        admob.Admob.Instance().loadInterstitial();
+        admob.Admob.Instance().loadRewardedVideo(rewarded_id);
 
         Show_Banner_bot();
 	}

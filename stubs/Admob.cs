@@ -19,6 +19,7 @@ namespace admob
     {
         static Admob instance;
         bool interstitialReady;
+        bool rewardedVideoReady;
 
         public static Admob Instance()
         {
@@ -62,13 +63,23 @@ namespace admob
             }
         }
 
+        public void loadRewardedVideo(string rewardedVideoId)
+        {
+            rewardedVideoReady = true;
+        }
+
         public bool isRewardedVideoReady()
         {
-            return false;
+            return rewardedVideoReady;
         }
 
         public void showRewardedVideo()
         {
+            if (rewardedVideoReady)
+            {
+                rewardedVideoReady = false;
+                Console.WriteLine("Ad: rewarded video shown");
+            }
         }
     }
 }

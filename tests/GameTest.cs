@@ -27,15 +27,21 @@ public abstract class GameTest : IDisposable
         game = new Game();
     }
 
+    // All that the game printed since it started.
+    protected string Printed
+    {
+        get { return output.ToString(); }
+    }
+
     // Types the lines and returns what the game printed for them.
     protected string Type(params string[] lines)
     {
-        output.GetStringBuilder().Clear();
+        int start = output.GetStringBuilder().Length;
         foreach (string line in lines)
         {
             game.Enter(line);
         }
-        return output.ToString();
+        return output.ToString().Substring(start);
     }
 
     protected SpriteRenderer Sprite(string name)

@@ -54,6 +54,7 @@ public class AdMobScript : MonoBehaviour {
         if (admob.Admob.Instance().isRewardedVideoReady())
         {
             admob.Admob.Instance().showRewardedVideo();
+            admob.Admob.Instance().loadRewardedVideo(rewarded_id);
         }
     }
 }

@@ -102,9 +102,8 @@ public class ArmorManager : MonoBehaviour {
 
     public void WeaponChanger (Dropdown dropdown)
     {
-        // Values 0 to 30 map straight to sprite indices; value 31 matches no branch and leaves the
-        // sprite unchanged.
-        if (dropdown.value < 31)
+        // Values 0 to 31 map straight to sprite indices.
+        if (dropdown.value < 32)
         {
             GetComponent<SpriteRenderer>().sprite = weaponsprites[dropdown.value ];
         }

@@ -23,9 +23,11 @@ public class MenuManager : MonoBehaviour {
 
     IEnumerator IELoadScene (string Scene)
     {
-        // Each call adds another AudioSource; GetComponent returns the first one, and that one
-        // gets the clip and plays.
-        gameObject.AddComponent<AudioSource>();
+        // The first call adds the AudioSource; later calls reuse it.
+        if (GetComponent<AudioSource>() == null)
+        {
+            gameObject.AddComponent<AudioSource>();
+        }
         GetComponent< AudioSource> ().clip = myclip;
         GetComponent<AudioSource>().playOnAwake = false;
         GetComponent<AudioSource>().Play();
@@ -36,7 +38,10 @@ public class MenuManager : MonoBehaviour {
 
     IEnumerator IEExit()
     {
-        gameObject.AddComponent<AudioSource>();
+        if (GetComponent<AudioSource>() == null)
+        {
+            gameObject.AddComponent<AudioSource>();
+        }
         GetComponent<AudioSource>().clip = myclip;
         GetComponent<AudioSource>().playOnAwake = false;
         GetComponent<AudioSource>().Play();

@@ -31,8 +31,11 @@ public class shareScript : MonoBehaviour {
     }
     void SesCal()
     {
-        // Adds a new AudioSource on every click, but GetComponent always uses the first one.
-        gameObject.AddComponent<AudioSource>();
+        // Adds the AudioSource on the first click; later clicks reuse it.
+        if (GetComponent<AudioSource>() == null)
+        {
+            gameObject.AddComponent<AudioSource>();
+        }
         GetComponent<AudioSource>().clip = myclip;
         GetComponent<AudioSource>().playOnAwake = false;
         GetComponent<AudioSource>().Play();
@@ -41,8 +44,8 @@ public class shareScript : MonoBehaviour {
     IEnumerator Twitter ()
     {
         SesCal();
-        // Caption and language are URL-escaped; the newline and Link are appended as they are.
-        Application.OpenURL(TWITTER_ADDRESS + "?text=" + WWW.EscapeURL(Caption) + "\n" + Link + "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
+        // The tweet text (caption, newline and Link) and the language are URL-escaped.
+        Application.OpenURL(TWITTER_ADDRESS + "?text=" + WWW.EscapeURL(Caption + "\n" + Link) + "&lang=" + WWW.EscapeURL(TWEET_LANGUAGE));
         // The wait runs after OpenURL, so it does not hold back the link.
         yield return new WaitForSeconds(myclip.length);
     }
@@ -50,9 +53,9 @@ public class shareScript : MonoBehaviour {
     IEnumerator Facebook()
     {
         SesCal();
-        // The values are put into the query string without escaping, so spaces and other reserved
-        // characters in Caption and Description go in as they are.
-        Application.OpenURL("https://www.facebook.com/dialog/feed?app_id=" + AppID + "&link=" + Link + "&picture=" + Picture + "&caption=" + Caption + "&description=" + Description);
+        // The values are URL-escaped, so spaces and other reserved characters in Caption and
+        // Description do not break the query string.
+        Application.OpenURL("https://www.facebook.com/dialog/feed?app_id=" + AppID + "&link=" + WWW.EscapeURL(Link) + "&picture=" + WWW.EscapeURL(Picture) + "&caption=" + WWW.EscapeURL(Caption) + "&description=" + WWW.EscapeURL(Description));
         yield return new WaitForSeconds(myclip.length);
     }
 

@@ -34,10 +34,10 @@ public class HitSceneTests : GameTest
     }
 
     [Fact]
-    public void WeaponSpritesSkipValueThirtyOneAndShareSpriteThirtyThree()
+    public void WeaponSpritesShareSpriteThirtyThree()
     {
-        Type("WeaponDropdown 30", "WeaponDropdown 31");
-        Assert.Equal("weapon_30", Sprite("Weapon").sprite.name);
+        Type("WeaponDropdown 31");
+        Assert.Equal("weapon_31", Sprite("Weapon").sprite.name);
         Type("WeaponDropdown 32");
         Assert.Equal("weapon_33", Sprite("Weapon").sprite.name);
         Type("WeaponDropdown 39");

@@ -35,8 +35,8 @@ public class MainMenuTests : GameTest
         Assert.StartsWith("Open URL http://twitter.com/intent/tweet?text=Check+out+that+", printed[1]);
         Assert.EndsWith("&lang=en", printed[1]);
         Assert.Equal("Sound click", printed[2]);
-        Assert.StartsWith("Open URL https://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=https://", printed[3]);
-        Assert.Contains("&caption=Check out that ", printed[3]);
+        Assert.StartsWith("Open URL https://www.facebook.com/dialog/feed?app_id=YOUR_FACEBOOK_APP_ID&link=https%3A%2F%2F", printed[3]);
+        Assert.Contains("&caption=Check+out+that+", printed[3]);
         Assert.Equal("Sound click", printed[4]);
         Assert.StartsWith("Open URL market://details?id=", printed[5]);
     }
@@ -53,11 +53,10 @@ public class MainMenuTests : GameTest
     }
 
     [Fact]
-    public void RewardedWithNothingReadyDoesNothing()
+    public void RewardedShowsAgainAfterTheFirst()
     {
         Type("Rewarded");
-        Assert.Equal("", Type("Rewarded"));
-        Assert.Contains("Load scene HitScene", Type("Play"));
+        Assert.Contains("Ad: rewarded video shown", Type("Rewarded"));
     }
 
     [Fact]
